@@ -9,8 +9,7 @@ public class GeneralManager : MonoBehaviour
 
     private void Update()
     {
-        // The key checked is Space even though the log text says Esc.
-        if(Input.GetKeyDown(KeyCode.Space))
+        if(Input.GetKeyDown(KeyCode.Escape))
         {
             Debug.Log("Esc was pressed");
             // Application.Quit has no effect in the editor.

@@ -53,4 +53,14 @@ public class GearboxTests
         Assert.True(scene.quit);
         Assert.Contains("Quitting game.", log.ToString());
     }
+
+    [Fact]
+    public void EscapeKeyQuitsAndSpaceDoesNot()
+    {
+        scene.Run("key Space");
+        Assert.False(scene.quit);
+        scene.Run("key Escape");
+        Assert.True(scene.quit);
+        Assert.Contains("Esc was pressed", log.ToString());
+    }
 }
